@@ -6,7 +6,7 @@ public class Tube : MonoBehaviour
 	private bool scored;
     void Start()
     {
-        NewHeigth();
+        NewHeight();
     }
 	
 	void FixedUpdate()
@@ -32,7 +32,7 @@ public class Tube : MonoBehaviour
 		
 		if(scored==false && Bird.dead==false)
 		{
-			// Scores once per pass; NewHeigth clears the flag when the tube is recycled.
+			// Scores once per pass; NewHeight clears the flag when the tube is recycled.
 			if(transform.position.x <=-1.9f)
 			{
 				Bird.score++;
@@ -45,11 +45,11 @@ public class Tube : MonoBehaviour
         {
             // Moved 9 units right to re-enter from the far side.
             transform.Translate(Vector3.right*9);
-            NewHeigth();
+            NewHeight();
         }
     }
 
-    private void NewHeigth()
+    private void NewHeight()
     {
 		// Height is random in [-0.5, 3).
 		transform.position = new Vector3(transform.position.x,Random.value*3.5f-0.5f,transform.position.z);
