@@ -92,7 +92,7 @@ public class Bird : MonoBehaviour {
 				// Unfreezing rotation and pushing off-centre makes the body tumble as it falls.
 				rigidbody2D.fixedAngle=false;
 				rigidbody2D.velocity=Vector2.zero;
-                rigidbody2D.AddForceAtPosition(new Vector2(0,1)*flap*20,new Vector2(0.2f,0));
+                rigidbody2D.AddForceAtPosition(Vector2.up*flap*20,new Vector2(0.2f,0));
            
 			}
 		}
